@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Highway.MaintenanceVehicle
+{
+    public class MaintenanceVehicleDomainModule : AbpModule
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using Volo.Abp.Domain.Repositories;
+
+namespace Zalvotia.Highway.MaintenanceVehicle.Teams
+{
+    public interface IHmvTeamVehicleRepository : IRepository<HmvTeamVehicle, Guid>
+    {
+    }
+}

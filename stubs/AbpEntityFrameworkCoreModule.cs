@@ -1,0 +1,14 @@
+// Stand-in for Volo.Abp.EntityFrameworkCore, which no registry here serves.
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp.Modularity;
+
+namespace Volo.Abp.EntityFrameworkCore
+{
+    public class AbpEntityFrameworkCoreModule : AbpModule
+    {
+        public override void ConfigureServices(ServiceConfigurationContext context)
+        {
+            context.Services.AddTransient(typeof(IDbContextProvider<>), typeof(DbContextProvider<>));
+        }
+    }
+}
