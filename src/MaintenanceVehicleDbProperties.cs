@@ -4,6 +4,6 @@ namespace Zalvotia.Highway.MaintenanceVehicle
     {
         public static string DbTablePrefix { get; set; } = "";
 
-        public static string DbSchema { get; set; } = null;
+        public static string DbSchema { get; set; }
     }
 }
