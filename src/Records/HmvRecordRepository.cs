@@ -26,8 +26,7 @@ namespace Zalvotia.Highway.MaintenanceVehicle.Records
         public async Task<List<HmvRecord>> GetListAsync(string deviceNo, DateTime startTime, DateTime endTime)
         {
             //过滤掉涉密修改掉的假数据经纬度为0 速度不大于10
-            var list = await this.Where(x => x.DeviceNo == deviceNo && x.ClientTime >= startTime && x.ClientTime < endTime && x.Lng > 0 && x.Lat > 0 && x.Speed > 10).OrderBy(x=>x.ClientTime).ToListAsync();
-            return list;
+            return await this.Where(x => x.DeviceNo == deviceNo && x.ClientTime >= startTime && x.ClientTime < endTime && x.Lng > 0 && x.Lat > 0 && x.Speed > 10).OrderBy(x=>x.ClientTime).ToListAsync();
         }
     }
 }
